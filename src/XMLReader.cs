@@ -1,0 +1,34 @@
+using System.Xml;
+
+public abstract class XMLReader
+{
+    public void Load(string xmlName)
+    {
+        GetInstanceGS().LoadXml(xmlName);
+
+        // Every element named RECORD in the document is handed to ParseNode, wherever it sits.
+        XmlNodeList list = GetInstanceGS().GetElementsByTagName("RECORD");
+        foreach (XmlNode node in list)
+        {
+            // The first record with no children ends the whole load, and the records after it are
+            // not parsed.
+            if (!node.HasChildNodes) return;
+            ParseNode(node);
+        }
+        list = null;
+    }
+    private static XmlDocument _xmlDoc;
+    private static XmlDocument GetInstanceGS()
+    {
+        if (_xmlDoc == null)
+        {
+            _xmlDoc = new XmlDocument();
+            // With no resolver, external DTDs and entities are not fetched while parsing.
+            _xmlDoc.XmlResolver = null;
+        }
+        return _xmlDoc;
+    }
+    public abstract void ParseNode(XmlNode node);
+
+    private string path;
+}
