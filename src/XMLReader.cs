@@ -10,9 +10,8 @@ public abstract class XMLReader
         XmlNodeList list = GetInstanceGS().GetElementsByTagName("RECORD");
         foreach (XmlNode node in list)
         {
-            // The first record with no children ends the whole load, and the records after it are
-            // not parsed.
-            if (!node.HasChildNodes) return;
+            // A record with no children is skipped, and the records after it are still parsed.
+            if (!node.HasChildNodes) continue;
             ParseNode(node);
         }
         list = null;

@@ -21,4 +21,12 @@ public class XMLReaderTests
         table.Load("<RECORDS><RECORD><id>1</id></RECORD><GROUP><RECORD><id>2</id></RECORD></GROUP></RECORDS>");
         Assert.Equal(new[] { "1", "2" }, table.ids);
     }
+
+    [Fact]
+    public void LoadSkipsAnEmptyRecordAndParsesTheRecordsAfterIt()
+    {
+        IdTable table = new IdTable();
+        table.Load("<RECORDS><RECORD><id>1</id></RECORD><RECORD/><RECORD><id>3</id></RECORD></RECORDS>");
+        Assert.Equal(new[] { "1", "3" }, table.ids);
+    }
 }
