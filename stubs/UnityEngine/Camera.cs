@@ -11,7 +11,10 @@ namespace UnityEngine
         public static Camera main;
 
         private Vector3 m_position;
-        private float m_fieldOfView;
+        /// <summary>
+        /// Pixels from the image plane's centre per unit of x or y at distance one.
+        /// </summary>
+        private float m_focal;
         private int m_pixelWidth;
         private int m_pixelHeight;
 
@@ -19,17 +22,9 @@ namespace UnityEngine
         public Camera(Vector3 position, float fieldOfView, int pixelWidth, int pixelHeight)
         {
             m_position = position;
-            m_fieldOfView = fieldOfView;
+            m_focal = (float)(pixelHeight / 2.0 / Math.Tan(fieldOfView * Math.PI / 360.0));
             m_pixelWidth = pixelWidth;
             m_pixelHeight = pixelHeight;
-        }
-
-        /// <summary>
-        /// Pixels from the image plane's centre per unit of x or y at distance one.
-        /// </summary>
-        private float Focal()
-        {
-            return (float)(m_pixelHeight / 2.0 / Math.Tan(m_fieldOfView * Math.PI / 360.0));
         }
 
         /// <summary>
@@ -38,14 +33,14 @@ namespace UnityEngine
         public Vector3 WorldToScreenPoint(Vector3 position)
         {
             float z = position.z - m_position.z;
-            return new Vector3(m_pixelWidth / 2f + (position.x - m_position.x) * Focal() / z,
-                m_pixelHeight / 2f + (position.y - m_position.y) * Focal() / z, z);
+            return new Vector3(m_pixelWidth / 2f + (position.x - m_position.x) * m_focal / z,
+                m_pixelHeight / 2f + (position.y - m_position.y) * m_focal / z, z);
         }
 
         public Vector3 ScreenToWorldPoint(Vector3 position)
         {
-            return new Vector3(m_position.x + (position.x - m_pixelWidth / 2f) * position.z / Focal(),
-                m_position.y + (position.y - m_pixelHeight / 2f) * position.z / Focal(), m_position.z + position.z);
+            return new Vector3(m_position.x + (position.x - m_pixelWidth / 2f) * position.z / m_focal,
+                m_position.y + (position.y - m_pixelHeight / 2f) * position.z / m_focal, m_position.z + position.z);
         }
     }
 }
