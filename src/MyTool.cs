@@ -10,23 +10,23 @@ public class MyTool
 {
     public static void CreateFile(string path, string name, string info)
     {
-        string fileayth;
+        string filePath;
         // On iOS the path must already end with a separator, and elsewhere "//" is put between
         // path and name.
         if (Application.platform == RuntimePlatform.IPhonePlayer)
-            fileayth = path + name + ".assetbundle";
+            filePath = path + name + ".assetbundle";
         else
-            fileayth = path + "//" + name + ".assetbundle";
+            filePath = path + "//" + name + ".assetbundle";
         if (!Directory.Exists(path))
         {
             Directory.CreateDirectory(path);
         }
         // The old file is deleted first, so the write below always goes to a new file rather than
         // appending.
-        File.Delete(fileayth);
+        File.Delete(filePath);
 
         StreamWriter sw;
-        FileInfo t = new FileInfo(fileayth);
+        FileInfo t = new FileInfo(filePath);
         if (!t.Exists)
         {
             sw = t.CreateText();
@@ -40,7 +40,7 @@ public class MyTool
         sw.Dispose();
         sw = null;
         t = null;
-        fileayth = null;
+        filePath = null;
         Debugger.Log(string.Format("{0}写入成功", name), "#00FF00");
     }
 
@@ -68,20 +68,20 @@ public class MyTool
 
     public static void CreateModelFile(string path, string name, byte[] info, int length)
     {
-        string fileayth;
+        string filePath;
         if (Application.platform == RuntimePlatform.IPhonePlayer)
-            fileayth = path + name + ".assetbundle";
+            filePath = path + name + ".assetbundle";
         else
-            fileayth = path + "//" + name + ".assetbundle";
+            filePath = path + "//" + name + ".assetbundle";
         if (!Directory.Exists(path))
         {
             Directory.CreateDirectory(path);
         }
         // Once the delete has run, the file no longer exists and Create is the branch taken.
-        File.Delete(fileayth);
+        File.Delete(filePath);
 
         Stream sw;
-        FileInfo t = new FileInfo(fileayth);
+        FileInfo t = new FileInfo(filePath);
         if (!t.Exists)
         {
             sw = t.Create();
