@@ -4,10 +4,10 @@ public abstract class XMLReader
 {
     public void Load(string xmlName)
     {
-        GetInstanceGS().LoadXml(xmlName);
+        GetXmlDocument().LoadXml(xmlName);
 
         // Every element named RECORD in the document is handed to ParseNode, wherever it sits.
-        XmlNodeList list = GetInstanceGS().GetElementsByTagName("RECORD");
+        XmlNodeList list = GetXmlDocument().GetElementsByTagName("RECORD");
         foreach (XmlNode node in list)
         {
             // A record with no children is skipped, and the records after it are still parsed.
@@ -17,7 +17,7 @@ public abstract class XMLReader
         list = null;
     }
     private static XmlDocument _xmlDoc;
-    private static XmlDocument GetInstanceGS()
+    private static XmlDocument GetXmlDocument()
     {
         if (_xmlDoc == null)
         {
@@ -29,5 +29,4 @@ public abstract class XMLReader
     }
     public abstract void ParseNode(XmlNode node);
 
-    private string path;
 }
