@@ -313,35 +313,35 @@ public class MyTool
     public static string GetLoginTime(int second)
     {
         string out_str = null;
-        int minute;
+        int count;
         // A negative second falls through to the last branch and gives "0年之前" for small values.
         if (second >= 0 && second < 60)
             out_str = "刚刚上线";
         else if (second >= 60 && second < 3600)
         {
-            minute = second / 60;
-            out_str = string.Format("{0}分钟之前", minute);
+            count = second / 60;
+            out_str = string.Format("{0}分钟之前", count);
         }
         else if (second >= 3600 && second < 86400)
         {
-            minute = second / 3600;
-            out_str = string.Format("{0}小时之前", minute);
+            count = second / 3600;
+            out_str = string.Format("{0}小时之前", count);
         }
         else if (second >= 86400 && second < 2592000)
         {
-            minute = second / 86400;
-            out_str = string.Format("{0}天之前", minute);
+            count = second / 86400;
+            out_str = string.Format("{0}天之前", count);
         }
         else if (second >= 2592000 && second < 31104000)
         {
-            minute = second / 2592000;
-            out_str = string.Format("{0}月之前", minute);
+            count = second / 2592000;
+            out_str = string.Format("{0}月之前", count);
 
         }
         else
         {
-            minute = second / 31104000;
-            out_str = string.Format("{0}年之前", minute);
+            count = second / 31104000;
+            out_str = string.Format("{0}年之前", count);
         }
 
 
